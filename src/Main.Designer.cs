@@ -288,6 +288,7 @@ namespace Minecraft_Tweaker_Updater
             this.ImeMode = System.Windows.Forms.ImeMode.Disable;
             this.Name = "Main";
             this.Opacity = 0D;
+            this.ShowInTaskbar = false;
             this.Text = "Minecraft Tweaker Updater";
             this.TopMost = true;
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Main_FormClosing);

@@ -381,8 +381,9 @@ namespace Minecraft_Tweaker_Updater
             // Kept invisible while it is shown and moved, so it does not first appear at its old
             // place.
             this.Opacity = 0;
-            this.Show();
+            // Restored before Show: under Mono, a Show inside Load while minimized waits forever.
             WindowState = FormWindowState.Normal;
+            this.Show();
             Rectangle workingArea = Screen.PrimaryScreen.WorkingArea;
             // Places the form bottom-right of the primary working area with a 10 px margin. For a
             // 1040 px high area and a 260 px high form, Top is 1040 - 260 - 10 = 770.
