@@ -41,6 +41,8 @@ namespace Minecraft_Tweaker_Updater
 
         static System.Threading.Mutex instanceMutex = null;
         string linkToUpdate = "http://minecrafttweaker.example";
+        // One tooltip for the download link: each check replaces its text.
+        ToolTip dlNowTip = new ToolTip();
 
 
         public Main()
@@ -104,25 +106,27 @@ namespace Minecraft_Tweaker_Updater
             {
                 // CreateSubKey creates the key when it is absent, unlike the OpenSubKey reads
                 // elsewhere.
-                RegistryKey rk = Registry.CurrentUser.CreateSubKey("SOFTWARE\\Minecraft Tweaker");
-                if (keepMC.Checked)
+                using (RegistryKey rk = Registry.CurrentUser.CreateSubKey("SOFTWARE\\Minecraft Tweaker"))
                 {
-                    rk.SetValue("keepMCver", "true");
-                    keepMCver = true;
-                }
-                else
-                {
-                    // Cleared before asking. On No, re-checking the box re-enters this method
-                    // through CheckedChanged, which stores "true" and restores the flag.
-                    keepMCver = false;
-                    DialogResult dialogResult = MessageBox.Show("Upozornění: vypnutím budete informování o aktualizacích Minecraft Tweakeru i pro nové verze Minecraftu. Vypnout? \n\nWarning: Disabling this you will receive also informations about updates of Minecraft Tweaker for newer versions of Minecraft. Continue?", appName, MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
-                    if (dialogResult == DialogResult.No)
+                    if (keepMC.Checked)
                     {
-                        keepMC.Checked = true;
+                        rk.SetValue("keepMCver", "true");
+                        keepMCver = true;
                     }
-                    if (dialogResult == DialogResult.Yes)
+                    else
                     {
-                        rk.SetValue("keepMCver", "false");
+                        // Cleared before asking. On No, re-checking the box re-enters this method
+                        // through CheckedChanged, which stores "true" and restores the flag.
+                        keepMCver = false;
+                        DialogResult dialogResult = MessageBox.Show("Upozornění: vypnutím budete informování o aktualizacích Minecraft Tweakeru i pro nové verze Minecraftu. Vypnout? \n\nWarning: Disabling this you will receive also informations about updates of Minecraft Tweaker for newer versions of Minecraft. Continue?", appName, MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
+                        if (dialogResult == DialogResult.No)
+                        {
+                            keepMC.Checked = true;
+                        }
+                        if (dialogResult == DialogResult.Yes)
+                        {
+                            rk.SetValue("keepMCver", "false");
+                        }
                     }
                 }
 
@@ -143,20 +147,22 @@ namespace Minecraft_Tweaker_Updater
         {
             try
             {
-                RegistryKey rk = Registry.CurrentUser.OpenSubKey("SOFTWARE\\Minecraft Tweaker", true);
-                // A missing key makes OpenSubKey return null, so this call throws, and a
-                // non-string value fails the cast. Both fall to the catch, which defaults to true.
-                // Any stored value other than "true" counts as false.
-                string appKey = (string)rk.GetValue("keepMCver", "true");
-                if (appKey == "true")
+                using (RegistryKey rk = Registry.CurrentUser.OpenSubKey("SOFTWARE\\Minecraft Tweaker", true))
                 {
-                    keepMCver = true;
-                    keepMC.Checked = true;
-                }
-                else
-                {
-                    keepMCver = false;
-                    keepMC.Checked = false;
+                    // A missing key makes OpenSubKey return null, so this call throws, and a
+                    // non-string value fails the cast. Both fall to the catch, which defaults to true.
+                    // Any stored value other than "true" counts as false.
+                    string appKey = (string)rk.GetValue("keepMCver", "true");
+                    if (appKey == "true")
+                    {
+                        keepMCver = true;
+                        keepMC.Checked = true;
+                    }
+                    else
+                    {
+                        keepMCver = false;
+                        keepMC.Checked = false;
+                    }
                 }
 
             }
@@ -176,24 +182,26 @@ namespace Minecraft_Tweaker_Updater
             {
                 // The entry is written and removed under the current appName, so it is found only
                 // under that name.
-                RegistryKey rk = Registry.CurrentUser.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run", true);
-                if (chkStartUp.Checked)
+                using (RegistryKey rk = Registry.CurrentUser.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run", true))
                 {
-                    rk.SetValue(appName, Application.ExecutablePath.ToString());
-                }
-                else
-                {
-                    DialogResult dialogResult = MessageBox.Show("Vypnutím přijdete o automatické upozorňování na aktualizace! Pokračovat? \n\nDisable application startup at boot (not recommended)?", appName, MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
-                    if (dialogResult == DialogResult.No)
+                    if (chkStartUp.Checked)
                     {
-                        // Re-checking raises CheckedChanged, which runs this method again and
-                        // rewrites the startup entry.
-                        chkStartUp.Checked = true;
+                        rk.SetValue(appName, Application.ExecutablePath.ToString());
                     }
-                    if (dialogResult == DialogResult.Yes)
+                    else
                     {
-                        // Remove the value from the registry 
-                        rk.DeleteValue(appName, false);
+                        DialogResult dialogResult = MessageBox.Show("Vypnutím přijdete o automatické upozorňování na aktualizace! Pokračovat? \n\nDisable application startup at boot (not recommended)?", appName, MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
+                        if (dialogResult == DialogResult.No)
+                        {
+                            // Re-checking raises CheckedChanged, which runs this method again and
+                            // rewrites the startup entry.
+                            chkStartUp.Checked = true;
+                        }
+                        if (dialogResult == DialogResult.Yes)
+                        {
+                            // Remove the value from the registry 
+                            rk.DeleteValue(appName, false);
+                        }
                     }
                 }
             }
@@ -209,18 +217,20 @@ namespace Minecraft_Tweaker_Updater
         {
             try
             {
-                RegistryKey rk = Registry.CurrentUser.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run", true);
-            // Only the presence of the entry matters; its path is not compared with the running
-            // executable.
-            string appKey = (string)rk.GetValue(appName, "not_found");
-            if (appKey != "not_found")
-            {
-                chkStartUp.Checked = true;
-            }
-            else
-            {
-                chkStartUp.Checked = false;
-            }
+                using (RegistryKey rk = Registry.CurrentUser.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run", true))
+                {
+                    // Only the presence of the entry matters; its path is not compared with the running
+                    // executable.
+                    string appKey = (string)rk.GetValue(appName, "not_found");
+                    if (appKey != "not_found")
+                    {
+                        chkStartUp.Checked = true;
+                    }
+                    else
+                    {
+                        chkStartUp.Checked = false;
+                    }
+                }
   
             }
             catch
@@ -254,7 +264,6 @@ namespace Minecraft_Tweaker_Updater
                 updateAvailLabel.Visible = true;
                 updateLabel.Visible = false;
                 dlNow.Visible = true;
-                ToolTip t1 = new ToolTip();
                 // Greyed state, matching dlUpdateNowWWarn, which does nothing for state 2 while
                 // keepMCver holds.
                 if (keepMCver && updateState == 2)
@@ -262,18 +271,18 @@ namespace Minecraft_Tweaker_Updater
                     dlNowPict.Visible = false;
                     dlNow.ForeColor = Color.DarkGray;
                     dlNow.Cursor = Cursors.No;
-                    t1.ShowAlways = true;
+                    dlNowTip.ShowAlways = true;
                  
-                    t1.SetToolTip(this.dlNow, "Je zaškrtnuta volba o neinformování o verzích pro nové MC. / Checkbox of non-informing about updates for newer MC is checked.");
+                    dlNowTip.SetToolTip(this.dlNow, "Je zaškrtnuta volba o neinformování o verzích pro nové MC. / Checkbox of non-informing about updates for newer MC is checked.");
                 }
                 else
                 {
                     dlNowPict.Visible = true;
                     dlNow.ForeColor = SystemColors.HotTrack;
                     dlNow.Cursor = Cursors.Hand;
-                    t1.ShowAlways = true;
+                    dlNowTip.ShowAlways = true;
                  
-                    t1.SetToolTip(this.dlNow, "Přejde ke stažení. / Will download the update.");
+                    dlNowTip.SetToolTip(this.dlNow, "Přejde ke stažení. / Will download the update.");
                     
                 }
                 newsLabel.Visible = true;
