@@ -23,8 +23,7 @@ namespace Minecraft_Tweaker_Updater
 
 				if (controlBits == controlBitsRight)
 				{
-					UpdateInfo info = new UpdateInfo(newestVer, news, linkToFile);
-					return info;
+					return new UpdateInfo(newestVer, news, linkToFile);
 				}
 				else
 				{
@@ -56,7 +55,7 @@ namespace Minecraft_Tweaker_Updater
 								break;
 							}
 						}
-						catch (Exception ex) { }
+						catch { }
 					}
 				}
 			}
