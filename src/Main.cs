@@ -186,7 +186,7 @@ namespace Minecraft_Tweaker_Updater
                 {
                     if (chkStartUp.Checked)
                     {
-                        rk.SetValue(appName, Application.ExecutablePath.ToString());
+                        rk.SetValue(appName, Application.ExecutablePath);
                     }
                     else
                     {
@@ -303,10 +303,9 @@ namespace Minecraft_Tweaker_Updater
             Tools tools = new Tools();
             yoursVer = tools.getActualVer();
             yourVer.Text = yoursVer;
-            string updatefile = null;
             UpdateDownloader updateDownloader = new UpdateDownloader();
             // A null result is treated as a connection failure below.
-            updatefile = updateDownloader.downloadUpdateFile(URLS, "mctweaker.udt");
+            string updatefile = updateDownloader.downloadUpdateFile(URLS, "mctweaker.udt");
             // Reset so that a failed check does not leave an earlier server version on screen.
             updateVer.Text = "N/A";
         
